@@ -201,7 +201,7 @@ public class shuffleScript : MonoBehaviour
     /// <summary>
     /// Each caseN handler follows one pattern. In round 0 it looks up its label, records the saved
     /// case in savedFirstCaseText, marks the label SAVED and moves to round 1. In any other round
-    /// it shows the amount at RandomCases[caseNumber].
+    /// it shows the amount drawn for its case, at RandomCases[caseNumber - 1].
     /// </summary>
     public void case1() //Saved first
     {
@@ -219,9 +219,9 @@ public class shuffleScript : MonoBehaviour
         {
 
            
-            // caseNumber counts from 1 while RandomCases is indexed from 0. With 26 drawn amounts,
-            // index 26 is past the end of the list.
-            caseText1.text = RandomCases[caseNumber];
+            // caseNumber counts from 1 while RandomCases is indexed from 0, so case N reads index
+            // N - 1.
+            caseText1.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -245,7 +245,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText2.text = RandomCases[caseNumber];
+            caseText2.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -269,7 +269,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText3.text = RandomCases[caseNumber];
+            caseText3.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -293,7 +293,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText4.text = RandomCases[caseNumber];
+            caseText4.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -317,7 +317,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText5.text = RandomCases[caseNumber];
+            caseText5.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -341,7 +341,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText6.text = RandomCases[caseNumber];
+            caseText6.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -365,7 +365,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText7.text = RandomCases[caseNumber];
+            caseText7.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -389,7 +389,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText8.text = RandomCases[caseNumber];
+            caseText8.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -413,7 +413,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText9.text = RandomCases[caseNumber];
+            caseText9.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -437,7 +437,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText10.text = RandomCases[caseNumber];
+            caseText10.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -452,7 +452,7 @@ public class shuffleScript : MonoBehaviour
         caseNumber = 11;
         if (currentRound == 0)
         {
-            caseText11 = GameObject.Find("caseText3").GetComponent<UnityEngine.UI.Text>();
+            caseText11 = GameObject.Find("caseText11").GetComponent<UnityEngine.UI.Text>();
             savedFirstCaseText.text = "Case 11";
             caseText11.text = "SAVED";
             currentRound = 1; //*changes the round after savings case
@@ -461,7 +461,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText11.text = RandomCases[caseNumber];
+            caseText11.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -485,7 +485,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText12.text = RandomCases[caseNumber];
+            caseText12.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -508,7 +508,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText13.text = RandomCases[caseNumber];
+            caseText13.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -532,7 +532,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText14.text = RandomCases[caseNumber];
+            caseText14.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -557,7 +557,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText15.text = RandomCases[caseNumber];
+            caseText15.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -582,7 +582,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText16.text = RandomCases[caseNumber];
+            caseText16.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -606,7 +606,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText17.text = RandomCases[caseNumber];
+            caseText17.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -630,7 +630,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText18.text = RandomCases[caseNumber];
+            caseText18.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -654,7 +654,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText19.text = RandomCases[caseNumber];
+            caseText19.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -678,7 +678,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText20.text = RandomCases[caseNumber];
+            caseText20.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -702,7 +702,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText21.text = RandomCases[caseNumber];
+            caseText21.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -726,7 +726,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText22.text = RandomCases[caseNumber];
+            caseText22.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -750,7 +750,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText23.text = RandomCases[caseNumber];
+            caseText23.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -765,7 +765,7 @@ public class shuffleScript : MonoBehaviour
         caseNumber = 24;
         if (currentRound == 0)
         {
-            caseText24 = GameObject.Find("caseText24 ").GetComponent<UnityEngine.UI.Text>();
+            caseText24 = GameObject.Find("caseText24").GetComponent<UnityEngine.UI.Text>();
             savedFirstCaseText.text = "Case 24";
             caseText24.text = "SAVED";
             currentRound = 1; //*changes the round after savings case
@@ -774,7 +774,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText24.text = RandomCases[caseNumber];
+            caseText24.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -798,7 +798,7 @@ public class shuffleScript : MonoBehaviour
         {
 
 
-            caseText25.text = RandomCases[caseNumber];
+            caseText25.text = RandomCases[caseNumber - 1];
 
         }
 
@@ -816,15 +816,15 @@ public class shuffleScript : MonoBehaviour
             caseText26 = GameObject.Find("caseText26").GetComponent<UnityEngine.UI.Text>();
             savedFirstCaseText.text = "Case 26";
             caseText26.text = "SAVED";
-            // This handler increments numberOfPicks here instead of changing the round, so the
-            // round stays at 0 after this save.
+            // This handler also increments numberOfPicks, which roundCounter reads.
             numberOfPicks++;
+            currentRound = 1; //*changes the round after savings case
         }
         else if (currentRound != 0)
         {
 
 
-            caseText26.text = RandomCases[caseNumber];
+            caseText26.text = RandomCases[caseNumber - 1];
 
         }
 

@@ -57,4 +57,36 @@ public class BoardTests
         Assert.False(Shows("gamePanel"));
         Assert.NotEqual(board.RandomCases, fresh.RandomCases);
     }
+
+    [Fact]
+    public void OpeningEachCaseShowsItsOwnAmountAndDisablesIt()
+    {
+        Board.Click("startButton");
+        for (int n = 1; n <= 26; n++)
+        {
+            Assert.True(Board.Click("caseButton" + n));
+            Assert.Equal(board.RandomCases[n - 1], Board.Label("caseText" + n));
+            Assert.False(Board.Click("caseButton" + n));
+        }
+    }
+
+    [Theory]
+    [InlineData(11)]
+    [InlineData(24)]
+    [InlineData(26)]
+    public void SavingACaseMarksOnlyItAndMovesTheRoundOn(int saved)
+    {
+        Assert.True(Board.Click("caseButton" + saved));
+        Assert.Equal("Case " + saved, Board.Label("savedFirstCaseText"));
+        for (int n = 1; n <= 26; n++)
+        {
+            Assert.Equal(n == saved ? "SAVED" : n.ToString(), Board.Label("caseText" + n));
+        }
+        Assert.False(Board.Click("caseButton" + saved));
+
+        int next = saved == 26 ? 1 : saved + 1;
+        Board.Click("caseButton" + next);
+        Assert.Equal(board.RandomCases[next - 1], Board.Label("caseText" + next));
+        Assert.Equal("Case " + saved, Board.Label("savedFirstCaseText"));
+    }
 }
