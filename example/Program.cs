@@ -69,6 +69,11 @@ public static class Board
         return true;
     }
 
+    public static bool Shows(string name)
+    {
+        return GameObject.Find(name) != null;
+    }
+
     public static string Label(string name)
     {
         return GameObject.Find(name).GetComponent<Text>().text;
@@ -77,7 +82,7 @@ public static class Board
     public static void Print()
     {
         string[] panels = { "titleMenuPanel", "gamePanel", "bankerPanel" };
-        Console.WriteLine($"shows: {string.Join(" ", panels.Where(p => GameObject.Find(p) != null))} | round: {Label("currentRoundText")} | saved: {Label("savedFirstCaseText")}");
+        Console.WriteLine($"shows: {string.Join(" ", panels.Where(Shows))} | round: {Label("currentRoundText")} | saved: {Label("savedFirstCaseText")}");
         Console.WriteLine("cases: " + string.Join(" ", Enumerable.Range(1, 26).Select(n => $"{n}:{Label("caseText" + n)}")));
     }
 

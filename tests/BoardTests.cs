@@ -15,17 +15,12 @@ public class BoardTests
         board = GameObject.Find("board").GetComponent<shuffleScript>();
     }
 
-    private static bool Shows(string name)
-    {
-        return GameObject.Find(name) != null;
-    }
-
     [Fact]
     public void LaunchShowsOnlyTheTitleAndDraws26DistinctAmounts()
     {
-        Assert.True(Shows("titleMenuPanel"));
-        Assert.False(Shows("gamePanel"));
-        Assert.False(Shows("bankerPanel"));
+        Assert.True(Board.Shows("titleMenuPanel"));
+        Assert.False(Board.Shows("gamePanel"));
+        Assert.False(Board.Shows("bankerPanel"));
         string[] all = new shuffleScript().ScoreList.ToArray();
         Assert.Equal(26, board.RandomCases.Distinct().Count());
         Assert.Single(board.ScoreList);
@@ -36,8 +31,8 @@ public class BoardTests
     public void StartButtonShowsTheBoardAndFirstRound()
     {
         Assert.True(Board.Click("startButton"));
-        Assert.False(Shows("titleMenuPanel"));
-        Assert.True(Shows("gamePanel"));
+        Assert.False(Board.Shows("titleMenuPanel"));
+        Assert.True(Board.Shows("gamePanel"));
         Assert.Equal("Pick 6 Cases", Board.Label("currentRoundText"));
     }
 
@@ -47,14 +42,14 @@ public class BoardTests
         changeSceneScript sceneChanger = GameObject.Find("sceneChanger").GetComponent<changeSceneScript>();
         Board.Click("startButton");
         sceneChanger.changeScenes("Nowhere");
-        Assert.True(Shows("gamePanel"));
+        Assert.True(Board.Shows("gamePanel"));
         Assert.Same(board, GameObject.Find("board").GetComponent<shuffleScript>());
 
         sceneChanger.changeScenes("Board");
         shuffleScript fresh = GameObject.Find("board").GetComponent<shuffleScript>();
         Assert.NotSame(board, fresh);
-        Assert.True(Shows("titleMenuPanel"));
-        Assert.False(Shows("gamePanel"));
+        Assert.True(Board.Shows("titleMenuPanel"));
+        Assert.False(Board.Shows("gamePanel"));
         Assert.NotEqual(board.RandomCases, fresh.RandomCases);
     }
 
