@@ -13,7 +13,7 @@ public class shuffleScript : MonoBehaviour
     /// </summary>
     public List<string> ScoreList = new List<string>
     {
-        "0.01",
+        "$0.01",
         "$1",
         "$5",
         "$10",
@@ -32,14 +32,14 @@ public class shuffleScript : MonoBehaviour
         "$10,000",
         "$25,000",
         "$50,000",
-        "75,000",
-        "100,000",
-        "200,000",
+        "$75,000",
+        "$100,000",
+        "$200,000",
         "$300,000",
         "$400,000",
         "$500,000",
-        "750,000",
-        "1,000,000"
+        "$750,000",
+        "$1,000,000"
     };
     /// <summary>
     /// Filled once in Start, in draw order, and read by the case handlers when a case is opened.
