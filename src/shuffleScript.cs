@@ -56,7 +56,7 @@ public class shuffleScript : MonoBehaviour
     public GameObject gamePanel;
     public GameObject bankerPanel;
     /// <summary>
-    /// Not read anywhere in the code shown.
+    /// Not read by any of these scripts.
     /// </summary>
     public int totalCases = 26;
     public int caseNumber;
@@ -90,7 +90,7 @@ public class shuffleScript : MonoBehaviour
     public int remainingCases;
     public int currentRound;
     /// <summary>
-    /// Set once in Start and not read by the code shown.
+    /// Set once in Start and not read by any of these scripts.
     /// </summary>
     public int canOpen;
     public Button caseButton1;
